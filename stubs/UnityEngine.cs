@@ -42,6 +42,7 @@ public class Transform {
 public class Component {
 	public GameObject gameObject;
 	public Transform transform => gameObject.transform;
+	internal bool started;
 	internal object Call (string methodName, object value = null) {
 		MethodInfo method = GetType ().GetMethod (methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 		return method?.Invoke (this, method.GetParameters ().Length > 0 ? new[] { value } : null);
@@ -118,7 +119,6 @@ public static class Application {
 	public static bool quitting;
 	static float time;
 	static List<(float at, IEnumerator routine)> routines = new ();
-	static HashSet<Component> started = new ();
 	public static void LoadLevel (string name) {
 		GameObject.objects = new ();
 		routines = new ();
@@ -130,7 +130,10 @@ public static class Application {
 		if (routine.MoveNext ()) routines.Add ((time + ((WaitForSeconds) routine.Current).seconds, routine));
 	}
 	public static void Frame () {
-		foreach (Component c in GameObject.Live ()) if (started.Add (c)) c.Call ("Start");
+		foreach (Component c in GameObject.Live ()) if (!c.started) {
+			c.started = true;
+			c.Call ("Start");
+		}
 		foreach (Component c in GameObject.Live ()) c.Call ("Update");
 		foreach (Component c in GameObject.Live ()) c.Call ("OnGUI");
 		var current = routines;
