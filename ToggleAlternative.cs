@@ -8,17 +8,16 @@ public class ToggleAlternative : MonoBehaviour {
     public KeyCode keyPolice;
     int carNumber;
     public virtual void Start() {
-        for (int I = 0; I < cars.Length; ++I) {
-            cars[I].SetActive(false);
+        for (int i = 0; i < cars.Length; ++i) {
+            cars[i].SetActive(false);
         }
         // Only the selected car remains shown.
         cars[carNumber].SetActive(true);
     }
     public virtual void Update() {
-        bool active = true;
         // A key press swaps the shown car for its police version at the same index; otherwise it
         // swaps back.
-        if (cars[carNumber].activeInHierarchy == active && Input.GetKeyDown(keyPolice))
+        if (cars[carNumber].activeInHierarchy && Input.GetKeyDown(keyPolice))
         {
             cars[carNumber].SetActive(false);
             carsPolice[carNumber].SetActive(true);
