@@ -18,8 +18,8 @@ public class RCCEnterExitCamera : MonoBehaviour {
 
     void Update(){
         Vector3 forward = gameObject.transform.TransformDirection(Vector3.forward);
-        Vector3 raycastTransform = new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z);    
-        if (Physics.Raycast(raycastTransform, forward, out hit, maxRayDistance)) {
+        Vector3 rayOrigin = new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z);    
+        if (Physics.Raycast(rayOrigin, forward, out hit, maxRayDistance)) {
             if (hit.collider.gameObject.CompareTag("Car Collider")){
                 showGui = true; 
             }else{
